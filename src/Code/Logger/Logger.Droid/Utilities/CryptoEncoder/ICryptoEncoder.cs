@@ -1,0 +1,7 @@
+namespace RENBEVIA.Foundation.Logger.Droid
+{
+    interface ICryptoEncoder
+    {
+        string Encrypt(string text);
+    }
+}

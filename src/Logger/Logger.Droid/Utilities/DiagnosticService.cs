@@ -1,0 +1,34 @@
+using System.Diagnostics;
+using System.Reflection;
+
+namespace RENBEVIA.Foundation.Logger.Droid
+{
+    internal class DiagnosticService : IDiagnosticService
+    {
+        public string ClassName()
+        {
+            StackTrace stackTrace = GetStrackTrace();
+            MethodBase methodBase = stackTrace.GetFrame(0).GetMethod();
+            return methodBase.ReflectedType.FullName;
+        }
+
+        public int FramesToBeSkipped { get; set; }
+
+        public string MethodName()
+        {
+            StackTrace stackTrace = GetStrackTrace();
+            MethodBase methodBase = stackTrace.GetFrame(0).GetMethod();
+            return methodBase.Name;
+        }
+
+        public string StackTrace()
+        {
+            return GetStrackTrace().ToString();
+        }
+
+        private StackTrace GetStrackTrace()
+        {
+            return new StackTrace(FramesToBeSkipped);
+        }
+    }
+}
