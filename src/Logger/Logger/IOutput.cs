@@ -1,0 +1,7 @@
+namespace RENBEVIA.Foundation.Logger
+{
+    public interface IOutput
+    {
+        void Write(LogMessage message);
+    }
+}
