@@ -8,7 +8,7 @@ namespace RENBEVIA.Foundation.Logger
         {
             IDiagnosticService diagnosticService = LoggerBase.Locator.Resolve<IDiagnosticService>();
 
-            // skips GetStrackTrace, ClassName or MethodName, and Warning: frame 0 is the caller of Warning
+            // skips GetStackTrace, ClassName or MethodName, and Warning: frame 0 is the caller of Warning
             diagnosticService.FramesToBeSkipped = 3;
             string caller = diagnosticService.ClassName() + "." + diagnosticService.MethodName();
             LoggerBase.Locator.Resolve<IOutput>().Write((LogMessage)("Warning " + caller + ": " + text));

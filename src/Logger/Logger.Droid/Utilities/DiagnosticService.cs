@@ -7,7 +7,7 @@ namespace RENBEVIA.Foundation.Logger.Droid
     {
         public string ClassName()
         {
-            StackTrace stackTrace = GetStrackTrace();
+            StackTrace stackTrace = GetStackTrace();
             MethodBase methodBase = stackTrace.GetFrame(0).GetMethod();
             return methodBase.ReflectedType.FullName;
         }
@@ -16,17 +16,17 @@ namespace RENBEVIA.Foundation.Logger.Droid
 
         public string MethodName()
         {
-            StackTrace stackTrace = GetStrackTrace();
+            StackTrace stackTrace = GetStackTrace();
             MethodBase methodBase = stackTrace.GetFrame(0).GetMethod();
             return methodBase.Name;
         }
 
         public string StackTrace()
         {
-            return GetStrackTrace().ToString();
+            return GetStackTrace().ToString();
         }
 
-        private StackTrace GetStrackTrace()
+        private StackTrace GetStackTrace()
         {
             return new StackTrace(FramesToBeSkipped);
         }
