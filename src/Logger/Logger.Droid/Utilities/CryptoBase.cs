@@ -9,7 +9,7 @@ namespace RENBEVIA.Foundation.Logger.Droid
         internal readonly SecureRandom RandomValue;
         internal readonly int KeyBits = 128;
         internal readonly int MacBits = 128;
-        internal readonly int NceBits = 128;
+        internal readonly int NonceBits = 128;
         internal readonly int Rounds = 10;
         internal readonly int SaltBits = 128;
 

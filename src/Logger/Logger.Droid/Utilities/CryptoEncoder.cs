@@ -45,7 +45,7 @@ namespace RENBEVIA.Foundation.Logger.Droid
                 payload = new byte[0];
             }
 
-            byte[] nonce = new byte[NceBits/8];
+            byte[] nonce = new byte[NonceBits/8];
             RandomValue.NextBytes(nonce, 0, nonce.Length);
 
             GcmBlockCipher gcmBlockCipher = new GcmBlockCipher(new AesEngine());
