@@ -55,7 +55,7 @@ namespace RENBEVIA.Foundation.Logger.Droid
         private static string GetExternalStoragePath()
         {
             string path;
-            if ((int)Build.VERSION.SdkInt > 29)
+            if (Build.VERSION.SdkInt > BuildVersionCodes.Q)
             {
                 path = Application.Context.GetExternalFilesDir(global::Android.OS.Environment.DirectoryDocuments)?.AbsolutePath ?? string.Empty;
             }
