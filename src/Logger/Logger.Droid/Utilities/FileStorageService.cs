@@ -17,10 +17,9 @@ namespace RENBEVIA.Foundation.Logger.Droid
 
         public IList<string> GetAllFilesInSpecialFolder(string path = null)
         {
-            var downloadPath = path ?? Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            string[] fn = Directory.GetFiles(downloadPath);
+            var folderPath = path ?? Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 
-            return fn;
+            return Directory.GetFiles(folderPath);
         }
 
         public IEnumerable<string> ReadLines(string fileName)
